@@ -1,0 +1,15 @@
+namespace Assets.Scripts.Common.Services
+{
+    using UnityEngine;
+
+    public static class DeviceService
+    {
+        /// <summary>
+        /// Triggers one vibration through Handheld.Vibrate.
+        /// </summary>
+        public static void Virbate()
+        {
+            Handheld.Vibrate();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Level.Constants
+{
+    public class LevelTags
+    {
+        public const string LevelElement = "LevelElement";
+    }
+}

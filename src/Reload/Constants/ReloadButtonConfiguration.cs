@@ -1,0 +1,58 @@
+using Assets.Scripts.Common.Models;
+using Assets.Scripts.Common.Services;
+
+using UnityEngine;
+
+namespace Assets.Scripts.Reload.Constants
+{
+    public static class ReloadButtonConfiguration
+    {
+        public static InitializationConfiguration Difficulty01
+        {
+            get
+            {
+                var arguments = ScreenService.GetCenter();
+                var result = new InitializationConfiguration 
+                { 
+                    Position = new Vector3(arguments.x, arguments.y - 4.50F),
+                    Delay = 0.2F, 
+                    Prefab = "prefabs/reload/buttons/difficulty_01"
+                };
+                
+                return result;
+            }
+        }
+
+        public static InitializationConfiguration Difficulty02
+        {
+            get
+            {
+                var arguments = ScreenService.GetCenter();
+                var result = new InitializationConfiguration 
+                { 
+                    Position = new Vector3(arguments.x, arguments.y - 2.00F),
+                    Delay = 0.3F, 
+                    Prefab = "prefabs/reload/buttons/difficulty_02"
+                };
+                
+                return result;
+            }
+        }
+
+        public static InitializationConfiguration Difficulty03
+        {
+            get
+            {
+                var arguments = ScreenService.GetCenter();
+                var result = new InitializationConfiguration 
+                { 
+                    Position = new Vector3(arguments.x, arguments.y + 0.50F),
+                    Delay = 0.4F, 
+                    Prefab = "prefabs/reload/buttons/difficulty_03"
+                };
+                
+                return result;
+            }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Assets.Scripts.Common.Services;
+using Assets.Scripts.Reload.Constants;
+
+namespace Assets.Scripts.Reload.Services
+{
+    public class ReloadButtonInitializerSevice : AbstractInitializerService
+    {
+        /// <summary>
+        /// Shows the difficulty buttons.
+        /// </summary>
+        public static void Show()
+        {
+            Show(ReloadButtonConfiguration.Difficulty01);
+            Show(ReloadButtonConfiguration.Difficulty02);
+            Show(ReloadButtonConfiguration.Difficulty03);
+        }
+    }
+}

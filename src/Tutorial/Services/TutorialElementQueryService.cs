@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using System.Linq;
+using Assets.Scripts.Common.Enumerations;
+using Assets.Scripts.Level.Components;
+using UnityEngine;
+
+namespace Assets.Scripts.Tutorial.Services
+{
+    public static class TutorialElementQueryService
+    {
+        public static IEnumerable<GameObject> GetColliders()
+        {
+            IEnumerable<GameObject> collection = GetAll<LevelElementComponent>()
+                .Where(o => o.Type == ElementType.Collider)
+                .Select(o => o.gameObject);
+
+            return collection;
+        }
+
+        public static IEnumerable<GameObject> GetAll()
+        {
+            var collection = GameObject.FindGameObjectsWithTag("LevelElement");
+            return collection;
+        }
+
+        public static IEnumerable<T> GetAll<T>() where T : class
+        {
+            var collection = GameObject.FindGameObjectsWithTag("LevelElement");
+
+            var result = collection
+                .Select(o => o.GetComponent<T>())
+                .Where(o => o != null)
+                .ToArray();
+
+            return result;
+        }
+    }
+}
