@@ -4,18 +4,22 @@ namespace Assets.Scripts.Common.Services
     {
         public static void EnableSound()
         {
+            PlayerSettingsService.SetEnableSound(true);
         }
 
         public static void DistableSound()
         {
+            PlayerSettingsService.SetEnableSound(false);
         }
 
         public static void EnableMusic()
         {
+            PlayerSettingsService.SetEnableMusic(true);
         }
 
         public static void DisableMusic()
         {
+            PlayerSettingsService.SetEnableMusic(false);
         }
     }
 }

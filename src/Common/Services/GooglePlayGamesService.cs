@@ -1,5 +1,4 @@
 using GooglePlayGames.BasicApi;
-using GooglePlayGames.BasicApi.SavedGame;
 
 namespace Assets.Scripts.Common.Services
 {

@@ -31,7 +31,7 @@ namespace Assets.Scripts.Common.Services
                     return -1*result/2;
 
                 case HorizontalAlignment.Bottom:
-                    return (-1*result/2);
+                    return (-1*result);
 
                 default:
                     return 0;

@@ -11,6 +11,7 @@ namespace Assets.Scripts.Level.Services
 
         public static IEnumerable<GameObject> GetColliders()
         {
+            Colliders.RemoveAll(o => o == null);
             if (Colliders.Count > 0)
             {
                 return Colliders;

@@ -1,0 +1,13 @@
+// Stand-in for the Play Games player statistics and status codes, as plain types.
+namespace GooglePlayGames.BasicApi
+{
+    public enum CommonStatusCodes
+    {
+        Success,
+        NotConnected
+    }
+
+    public class PlayerStats
+    {
+    }
+}

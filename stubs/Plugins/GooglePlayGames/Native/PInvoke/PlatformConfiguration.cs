@@ -1,0 +1,7 @@
+// Stand-in for the Play Games native platform configuration, as a plain type.
+namespace GooglePlayGames.Native.PInvoke
+{
+    internal class PlatformConfiguration
+    {
+    }
+}
