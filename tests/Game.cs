@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
 using Assets.Scripts.Common.Services;
 using Stubs;
 using UnityEngine;
@@ -22,19 +24,32 @@ namespace Tests
 
         public Game(bool isTutorialCompleted = true)
         {
+            HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:9");
             PlayerPrefs.DeleteAll();
             PlayerSettingsService.SetEnableSound(true);
             PlayerSettingsService.SetEnableMusic(true);
             PlayerSettingsService.SetTutorialCompleted(isTutorialCompleted);
+            while (HttpQueueService.Pop() != null)
+            {
+                HttpQueueService.Remove(HttpQueueService.Pop());
+            }
 
             Application.logMessageReceived += this.OnLog;
-            this.Player.Start();
-            this.Wait(0.1f);
+            this.Restart();
         }
 
         public string Scene
         {
             get { return Host.Scene; }
+        }
+
+        /// <summary>
+        /// Starts the program again, with the settings that it has stored.
+        /// </summary>
+        public void Restart()
+        {
+            this.Player.Start();
+            this.Wait(0.1f);
         }
 
         /// <summary>

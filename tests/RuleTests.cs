@@ -211,6 +211,7 @@ namespace Tests
             Assert.Equal(ResultAdStatus.Queued, play("Queue Await Finish Queue"));
             Assert.Equal(ResultAdStatus.Started, play("Queue Start Finish Skip"));
             Assert.Equal(ResultAdStatus.Finished, play("Queue Start Await Finish Queue Fail Skip"));
+            ResultAdvertService.Reset();
         }
 
         [Fact]

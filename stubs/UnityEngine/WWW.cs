@@ -6,6 +6,9 @@ namespace UnityEngine
     using System.Net.Http;
     using System.Threading.Tasks;
 
+    /// <summary>
+    /// The proxy is the one in force when the WWW is made.
+    /// </summary>
     public class WWW
     {
         private readonly int frame;
@@ -34,7 +37,7 @@ namespace UnityEngine
 
         private async Task Post(string url, byte[] postData, Dictionary<string, string> headers)
         {
-            using (var client = new HttpClient())
+            using (var client = new HttpClient(new HttpClientHandler { Proxy = HttpClient.DefaultProxy }))
             using (var content = new ByteArrayContent(postData))
             {
                 foreach (var header in headers)
