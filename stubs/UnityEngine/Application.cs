@@ -7,11 +7,7 @@ namespace UnityEngine
 
     public enum LogType
     {
-        Error,
-        Assert,
-        Warning,
-        Log,
-        Exception
+        Log
     }
 
     public enum SystemLanguage
