@@ -63,7 +63,7 @@ namespace Tests
                 Assert.Null(play.GetComponent<AppearComponent>());
 
                 var achievements = game.Find("prefabs/menu/achievements").transform;
-                game.Player.Tap(-1.5f, -1.5f);
+                game.Tap(-1.5f, -1.5f);
                 var smallest = 1f;
                 game.WaitUntil(() => (smallest = Math.Min(smallest, achievements.localScale.x)) > 0 && achievements.GetComponent<ShrinkComponent>() == null);
                 Assert.InRange(smallest, 0.8f, 0.85f);

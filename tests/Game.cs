@@ -29,13 +29,21 @@ namespace Tests
             PlayerSettingsService.SetEnableSound(true);
             PlayerSettingsService.SetEnableMusic(true);
             PlayerSettingsService.SetTutorialCompleted(isTutorialCompleted);
+            EmptyQueue();
+
+            Application.logMessageReceived += this.OnLog;
+            this.Restart();
+        }
+
+        /// <summary>
+        /// Drops the posts that an earlier game left in the static queue.
+        /// </summary>
+        public static void EmptyQueue()
+        {
             while (HttpQueueService.Pop() != null)
             {
                 HttpQueueService.Remove(HttpQueueService.Pop());
             }
-
-            Application.logMessageReceived += this.OnLog;
-            this.Restart();
         }
 
         public string Scene

@@ -125,10 +125,7 @@ namespace Tests
         [Fact]
         public void HttpQueueSkipsDuplicates()
         {
-            while (HttpQueueService.Pop() != null)
-            {
-                HttpQueueService.Remove(HttpQueueService.Pop());
-            }
+            Game.EmptyQueue();
 
             var first = new HttpQueueItem { Url = "http://a/", Data = "1" };
             HttpQueueService.Push(first);

@@ -17,6 +17,7 @@ namespace UnityEngine
     {
         private static readonly JsonSerializerOptions Options = new JsonSerializerOptions { Converters = { new JsonStringEnumConverter() } };
         private static readonly Dictionary<string, Type> Types = new Dictionary<string, Type>();
+        private static JsonElement? settings;
 
         internal static void LoadScene(string scene)
         {
@@ -45,7 +46,12 @@ namespace UnityEngine
 
         internal static string GetSetting(string name)
         {
-            return Read(Path.Combine("Scenes", "PlayerSettings.json")).GetProperty(name).GetString();
+            if (settings == null)
+            {
+                settings = Read(Path.Combine("Scenes", "PlayerSettings.json"));
+            }
+
+            return settings.Value.GetProperty(name).GetString();
         }
 
         private static JsonElement Read(string file)
