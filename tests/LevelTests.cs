@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Assets.Scripts.Common.Components;
 using Assets.Scripts.Common.Enumerations;
@@ -27,12 +28,23 @@ namespace Tests
                 while (LevelStatsService.GetScore() < 3)
                 {
                     Guide(game, true);
-                    var score = LevelStatsService.GetScore();
-                    game.Wait(1f / 60);
-                    Assert.Equal(score.ToString(), game.Text("ScoreText"));
+                    Assert.Equal(LevelStatsService.GetScore().ToString(), game.Text("ScoreText"));
                 }
 
                 Assert.Equal(9, Host.World.Count(o => o.name.EndsWith("_small(Clone)")));
+                // Plays on past the dots that spawn together, until a dot and a cross that spawned together have landed.
+                var target = int.MaxValue;
+                while (LevelStatsService.GetScore() < target)
+                {
+                    Assert.False(LevelElementCollisionService.IsCollision());
+                    Assert.True(LevelStatsService.GetSpawns() < 60, "no dot and cross spawned together");
+                    var wave = Guide(game, true);
+                    if (wave.Count > 1 && wave.Any(o => o.Color.ToString().StartsWith("Inverted")) && target == int.MaxValue)
+                    {
+                        target = LevelStatsService.GetScore() + 2;
+                    }
+                }
+
                 while (LevelElementCollisionService.IsCollision() == false)
                 {
                     Guide(game, false);
@@ -104,39 +116,42 @@ namespace Tests
         }
 
         /// <summary>
-        /// Watches the lowest falling dot and swaps a bottom dot under it that matches it, or one that does not.
+        /// Watches the lowest falling dots, and swaps the bottom dots one step toward an order where each of them
+        /// lands on a match, or the lowest one does not, until the level ends. Returns the dots that fall side by side at the lowest height.
         /// </summary>
-        private static void Guide(Game game, bool isMatchWanted)
+        private static List<LevelElementComponent> Guide(Game game, bool isMatchWanted)
         {
             var elements = LevelElementQueryService.GetAll<LevelElementComponent>().ToList();
             var falling = elements.Where(o => o.Type == ElementType.Spawn && o.transform.position.y > -2.4f)
                 .OrderBy(o => o.transform.position.y)
-                .FirstOrDefault();
+                .ToList();
             game.Wait(0.05f);
-            if (falling == null)
+            if (falling.Count == 0 || LevelElementCollisionService.IsCollision())
             {
-                return;
+                return falling;
             }
 
+            var lowest = falling.Where(o => o.transform.position.y < falling[0].transform.position.y + 0.5f).ToList();
+            var wave = isMatchWanted ? lowest : lowest.Take(1).ToList();
             var bottom = elements.Where(o => o.Type == ElementType.Collider).OrderBy(o => o.transform.position.x).ToList();
-            var column = (int)Math.Round(falling.transform.position.x / 2.5f) + 1;
-            var name = falling.Color.ToString();
-            Func<int, bool> fits = index =>
+            Func<int[], bool> fits = order => wave.All(dot =>
             {
-                var color = bottom[index].Color.ToString();
+                var name = dot.Color.ToString();
+                var color = bottom[order[(int)Math.Round(dot.transform.position.x / 2.5f) + 1]].Color.ToString();
                 var isMatch = name == color || (name.StartsWith("Inverted") && name != "Inverted" + color);
                 return isMatch == isMatchWanted;
-            };
+            });
 
-            if (fits(column))
+            var orders = new[] { new[] { 0, 1, 2 }, new[] { 1, 0, 2 }, new[] { 0, 2, 1 }, new[] { 1, 2, 0 }, new[] { 2, 0, 1 }, new[] { 2, 1, 0 } };
+            var wanted = orders.First(fits);
+            if (wanted[0] == 0 && wanted[1] == 1)
             {
-                return;
+                return lowest;
             }
 
-            var from = Enumerable.Range(0, 3).Where(fits).OrderBy(o => Math.Abs(o - column)).First();
-            var to = from + Math.Sign(column - from);
-            game.Tap(Math.Min(from, to) == 0 ? -1 : 1, -2);
+            game.Tap(Array.IndexOf(wanted, 0) > Array.IndexOf(wanted, 1) ? -1 : 1, -2);
             game.WaitUntil(() => bottom.All(o => o.GetComponent<MoveComponent>() == null));
+            return lowest;
         }
     }
 }

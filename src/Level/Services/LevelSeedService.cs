@@ -184,9 +184,9 @@ namespace Assets.Scripts.Level.Services
 
             switch (color)
             {
-                case ElementColor.Blue: return (exclusionsArray.Contains(ElementColor.Yellow) && (!exclusionsArray.Contains(ElementColor.Pink)) && (UnityEngine.Random.Range(0, MaxIterations) > (MaxIterations / 2))) ? ElementColor.Pink : ElementColor.Yellow;
-                case ElementColor.Pink: return (exclusionsArray.Contains(ElementColor.Yellow) && (!exclusionsArray.Contains(ElementColor.Blue)) && (UnityEngine.Random.Range(0, MaxIterations) > (MaxIterations / 2))) ? ElementColor.Blue : ElementColor.Yellow;
-                case ElementColor.Yellow: return (exclusionsArray.Contains(ElementColor.Pink) && (!exclusionsArray.Contains(ElementColor.Blue)) && (UnityEngine.Random.Range(0, MaxIterations) > (MaxIterations / 2))) ? ElementColor.Blue : ElementColor.Pink;
+                case ElementColor.Blue: return (exclusionsArray.Contains(ElementColor.Yellow) && (!exclusionsArray.Contains(ElementColor.Pink)) && (UnityEngine.Random.Range(0, MaxIterations) > (MaxIterations / 2))) ? ElementColor.InvertedPink : ElementColor.InvertedYellow;
+                case ElementColor.Pink: return (exclusionsArray.Contains(ElementColor.Yellow) && (!exclusionsArray.Contains(ElementColor.Blue)) && (UnityEngine.Random.Range(0, MaxIterations) > (MaxIterations / 2))) ? ElementColor.InvertedBlue : ElementColor.InvertedYellow;
+                case ElementColor.Yellow: return (exclusionsArray.Contains(ElementColor.Pink) && (!exclusionsArray.Contains(ElementColor.Blue)) && (UnityEngine.Random.Range(0, MaxIterations) > (MaxIterations / 2))) ? ElementColor.InvertedBlue : ElementColor.InvertedPink;
             }
 
             return ElementColor.Undefined;
