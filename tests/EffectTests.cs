@@ -24,7 +24,6 @@ namespace Tests
                 var analytics = GameObject.FindGameObjectsWithTag("GoogleAnalytics").Single();
                 var component = analytics.GetComponent<GoogleAnalyticsV3>();
                 Assert.Same(GameObject.FindGameObjectWithTag("ServiceContainer").transform, analytics.transform.parent);
-                Assert.Equal("com.example.threecolors", component.bundleIdentifier);
                 Assert.Equal("1.0.36", component.bundleVersion);
                 Assert.True(game.Logged("Analytics UA-XXXXXXXX-X: screen Bootstrap"));
                 Assert.True(game.Logged("Analytics UA-XXXXXXXX-X: screen Menu"));

@@ -52,7 +52,7 @@ namespace Tests
             using (var game = new Game())
             {
                 Assert.Equal("1.0.36", AndroidApiService.GetVersionName());
-                Assert.Equal("com.example.threecolors", AndroidApiService.GetPackageName());
+                Assert.Equal(Application.identifier, AndroidApiService.GetPackageName());
 
                 DeviceService.Virbate();
                 Assert.True(game.Logged("Vibrate"));

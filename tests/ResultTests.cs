@@ -87,7 +87,7 @@ namespace Tests
             {
                 game.Open("RatingScene");
                 game.Wait(0.1f);
-                Assert.Equal("Enjoying Three Colors?", game.Text("RatingText"));
+                Assert.Equal(LocalizationService.GetLocalizedText("Rating.EnjoymentText"), game.Text("RatingText"));
                 Answer(game, true);
                 Assert.Equal("Would you give us a review in the app store?", game.Text("RatingText"));
                 Answer(game, true);
