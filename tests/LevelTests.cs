@@ -108,11 +108,18 @@ namespace Tests
 
         private static string[] Bottom()
         {
+            return Colliders().Select(o => o.gameObject.name).ToArray();
+        }
+
+        /// <summary>
+        /// The bottom dots, from left to right.
+        /// </summary>
+        private static List<LevelElementComponent> Colliders()
+        {
             return LevelElementQueryService.GetAll<LevelElementComponent>()
                 .Where(o => o.Type == ElementType.Collider)
                 .OrderBy(o => o.transform.position.x)
-                .Select(o => o.gameObject.name)
-                .ToArray();
+                .ToList();
         }
 
         /// <summary>
@@ -121,8 +128,7 @@ namespace Tests
         /// </summary>
         private static List<LevelElementComponent> Guide(Game game, bool isMatchWanted)
         {
-            var elements = LevelElementQueryService.GetAll<LevelElementComponent>().ToList();
-            var falling = elements.Where(o => o.Type == ElementType.Spawn && o.transform.position.y > -2.4f)
+            var falling = LevelElementQueryService.GetAll<LevelElementComponent>().Where(o => o.Type == ElementType.Spawn && o.transform.position.y > -2.4f)
                 .OrderBy(o => o.transform.position.y)
                 .ToList();
             game.Wait(0.05f);
@@ -133,7 +139,7 @@ namespace Tests
 
             var lowest = falling.Where(o => o.transform.position.y < falling[0].transform.position.y + 0.5f).ToList();
             var wave = isMatchWanted ? lowest : lowest.Take(1).ToList();
-            var bottom = elements.Where(o => o.Type == ElementType.Collider).OrderBy(o => o.transform.position.x).ToList();
+            var bottom = Colliders();
             Func<int[], bool> fits = order => wave.All(dot =>
             {
                 var name = dot.Color.ToString();
