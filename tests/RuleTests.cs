@@ -81,6 +81,7 @@ namespace Tests
             Assert.Equal(6.0, GameStatisticService.GetAvgPoints(2));
             Assert.Equal(8, GameStatisticService.GetMaxPoints(2));
             Assert.Equal(0, GameStatisticService.GetMaxPoints(3));
+            Assert.Equal(0.0, GameStatisticService.GetAvgPoints(3));
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System.Globalization;
 using Assets.Scripts.Common.Components;
 using Assets.Scripts.Common.Services;
 using Assets.Scripts.Level.Services;
+using Assets.Scripts.Menu.Constants;
 using UnityEngine;
 using Xunit;
 
@@ -91,6 +92,8 @@ namespace Tests
                 {
                     Assert.Equal(1f, game.Find("prefabs/menu/" + name).transform.localScale.x);
                 }
+
+                Assert.Null(AbstractInitializerService.Initialize(MenuButtonConfiguration.Play));
 
                 var sessions = GameSessionService.SessionCount;
                 Assert.NotEqual(System.Guid.Empty, GameSessionService.GetSessionId());

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Http;
+using System.Text.Json;
 using System.Threading;
 using Assets.Scripts.Common.Services;
 using Assets.Scripts.Level.Models;
@@ -46,6 +47,7 @@ namespace Tests
                         "\"Points\": \"" + LevelStatsService.GetScore() + "\""
                     };
                     Assert.All(expected, o => Assert.Contains(o, line));
+                    Assert.Equal(LevelStatsService.GetScore().ToString(), JsonDocument.Parse(line).RootElement.GetProperty("Points").GetString());
                     WaitUntil(game, () => HttpQueueService.Pop() == null);
                 }
             }

@@ -49,6 +49,13 @@ namespace UnityEngine
             object value;
             return this.fields.TryGetValue(fieldName, out value) ? (T)value : default(T);
         }
+
+        /// <summary>
+        /// No Java reference is held here, so there is nothing to release.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 
     public class AndroidJavaClass : AndroidJavaObject

@@ -31,11 +31,6 @@ namespace Assets.Scripts.Common.Components
 
         public void OnDisable()
         {
-            if (this.Enabled == false)
-            {
-                return;
-            }
-
             Application.logMessageReceived -= this.OnLogMessageReceived;
         }
 

@@ -36,9 +36,9 @@ namespace Assets.Scripts.Common.Components
                 return;
             }
 
-            // Translate without a Space argument moves in the object's own space. smoothDeltaTime
+            // Moves in world space, so the object's rotation does not bend the path. smoothDeltaTime
             // evens out frame spikes.
-            this.transform.Translate(this.InitialDirection * this.Speed * Time.smoothDeltaTime);
+            this.transform.Translate(this.InitialDirection * this.Speed * Time.smoothDeltaTime, Space.World);
             if (Vector3.Distance(this.transform.position, this.To) < DefaultTolerance)
             {
                 this.transform.position = this.To;

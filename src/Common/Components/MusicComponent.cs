@@ -29,6 +29,11 @@ namespace Assets.Scripts.Common.Components
 
         public void Update()
         {
+            if (this.audioSource == null)
+            {
+                return;
+            }
+
             if (PlayerSettingsService.IsMusicEnabled() == false)
             {
                 this.audioSource.Stop();

@@ -31,7 +31,7 @@ namespace Assets.Scripts.Common.Components
             var newX = this.initialPosition.x + this.distance * Mathf.Sin(Time.time * this.speed);
             var newY = this.initialPosition.y;
 
-            this.transform.position = new Vector3(newX, newY);
+            this.transform.position = new Vector3(newX, newY, this.initialPosition.z);
 
             this.UpdateDelay();
             if (this.IsReady())

@@ -13,7 +13,7 @@ namespace Assets.Scripts.Common.Services
         {
             // Returns null when an object with this name already exists, so this path yields at
             // most one instance per name.
-            GameObject existing = GameObject.Find(configuration.Name);
+            GameObject existing = GameObject.Find(configuration.Name ?? configuration.Prefab);
             if (existing != null)
             {
                 return null;

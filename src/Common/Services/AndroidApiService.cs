@@ -18,6 +18,7 @@ namespace Assets.Scripts.Common.Services
             // Requires an Android player, because AndroidJavaClass reaches the Java side.
             var unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
             var activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+            unityPlayer.Dispose();
 
             if (activity == null)
             {
@@ -31,6 +32,7 @@ namespace Assets.Scripts.Common.Services
         {
             var activity = GetActivity();
             var packageManager = activity.Call<AndroidJavaObject>("getPackageManager");
+            activity.Dispose();
 
             if (packageManager == null)
             {
@@ -44,6 +46,7 @@ namespace Assets.Scripts.Common.Services
         {
             var activity = GetActivity();
             var packageName = activity.Call<string>("getPackageName");
+            activity.Dispose();
 
             if (packageName == null)
             {
@@ -63,6 +66,7 @@ namespace Assets.Scripts.Common.Services
             var packageName = GetPackageName();
             // Flags 0 requests the basic PackageInfo, which includes versionName.
             var packageInfo = packageManager.Call<AndroidJavaObject>("getPackageInfo", packageName, 0);
+            packageManager.Dispose();
 
             if (packageInfo == null)
             {
@@ -77,6 +81,7 @@ namespace Assets.Scripts.Common.Services
             var packageInfo = GetPackageInfo();
             // versionName is a Java field, so it is read with Get rather than Call.
             var versionName = packageInfo.Get<string>("versionName");
+            packageInfo.Dispose();
 
             if (versionName == null)
             {

@@ -49,7 +49,7 @@ namespace Assets.Scripts.Common.Services
         public static double GetAvgPoints(int difficulty)
         {
             var history = GetHistory();
-            var value = history.Items.Where(o => o.Difficulty == difficulty).Average(o => o.Points);
+            var value = history.Items.Where(o => o.Difficulty == difficulty).Select(o => o.Points).DefaultIfEmpty().Average();
             return value;
         }
 

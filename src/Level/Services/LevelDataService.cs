@@ -20,7 +20,7 @@ namespace Assets.Scripts.Level.Services
             body.AppendFormat(" \"Difficulty\": \"{0}\", ", model.Difficulty);
             body.AppendFormat(" \"Spawns\": \"{0}\", ", model.Spawns);
             body.AppendFormat(" \"Swaps\": \"{0}\", ", model.Swaps);
-            body.AppendFormat(" \"Points\": \"{0}\", ", model.Points);
+            body.AppendFormat(" \"Points\": \"{0}\" ", model.Points);
             body.Append(" }");
 
             var postRequest = new HttpQueueItem()

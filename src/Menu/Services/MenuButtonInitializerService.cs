@@ -31,6 +31,8 @@ namespace Assets.Scripts.Menu.Services
             AbstractInitializerService.Hide(MenuButtonConfiguration.Leaderboards);
             AbstractInitializerService.Hide(MenuButtonConfiguration.SoundEnabled);
             AbstractInitializerService.Hide(MenuButtonConfiguration.MusicEnabled);
+            AbstractInitializerService.Hide(MenuButtonConfiguration.SoundDisabled);
+            AbstractInitializerService.Hide(MenuButtonConfiguration.MusicDisabled);
         }
 
         #endregion

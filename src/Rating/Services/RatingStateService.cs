@@ -162,6 +162,11 @@ namespace Assets.Scripts.Rating.Services
 
         private RatingState ProcessFeedbackMovingOut(RatingState state)
         {
+            if (RatingQueryService.IsExists<DisappearComponent>())
+            {
+                return state;
+            }
+
             if (RatingActionService.GetAction() == RatingAction.FeedbackCancel)
             {
                 RatingActionService.ResetAction();
