@@ -48,11 +48,6 @@ namespace UnityEngine
 
         public static GameObject Find(string name)
         {
-            if (name == null)
-            {
-                return null;
-            }
-
             return Host.Objects.FirstOrDefault(o => o.name == name);
         }
 
