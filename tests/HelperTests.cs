@@ -20,7 +20,7 @@ namespace Tests
                 var music = GameObject.FindGameObjectWithTag("ServiceContainer").GetComponent<AudioSource>();
                 game.Wait(0.1f);
 
-                EffectsService.DistableSound();
+                EffectsService.DisableSound();
                 Assert.Equal("False", PlayerPrefs.GetString("SoundEnabled"));
                 Assert.False(PlayerSettingsService.IsSoundEnabled());
                 EffectsService.EnableSound();
@@ -54,7 +54,7 @@ namespace Tests
                 Assert.Equal("1.0.36", AndroidApiService.GetVersionName());
                 Assert.Equal(Application.identifier, AndroidApiService.GetPackageName());
 
-                DeviceService.Virbate();
+                DeviceService.Vibrate();
                 Assert.True(game.Logged("Vibrate"));
 
                 FpsService.SetMinimum();

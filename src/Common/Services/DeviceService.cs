@@ -7,7 +7,7 @@ namespace Assets.Scripts.Common.Services
         /// <summary>
         /// Triggers one vibration through Handheld.Vibrate.
         /// </summary>
-        public static void Virbate()
+        public static void Vibrate()
         {
             Handheld.Vibrate();
         }

@@ -7,7 +7,7 @@ namespace Assets.Scripts.Common.Services
             PlayerSettingsService.SetEnableSound(true);
         }
 
-        public static void DistableSound()
+        public static void DisableSound()
         {
             PlayerSettingsService.SetEnableSound(false);
         }

@@ -78,9 +78,9 @@ namespace Assets.Scripts.Common.Services
 
         private static void ClearHistory(GameStatisticList history)
         {
-            var difficults = history.Items.Select(o => o.Difficulty).Distinct().ToArray();
+            var difficulties = history.Items.Select(o => o.Difficulty).Distinct().ToArray();
 
-            foreach (var difficulty in difficults)
+            foreach (var difficulty in difficulties)
             {
                 var items = history.Items.Where(o => o.Difficulty == difficulty).OrderBy(o => o.Created).ToArray();
 

@@ -12,7 +12,7 @@ namespace Assets.Scripts.Menu.Services
         {
         }
 
-        #region Initializaition
+        #region Initialization
 
         public static void Show()
         {

@@ -14,7 +14,7 @@ namespace Assets.Scripts.Reload.Components
         public void Start()
         {
             GoogleAnalyticsService.Instance().LogScreen("Reload");
-            ReloadButtonInitializerSevice.Show();
+            ReloadButtonInitializerService.Show();
         }
 
         /// <summary>

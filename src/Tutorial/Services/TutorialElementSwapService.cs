@@ -18,7 +18,7 @@ namespace Assets.Scripts.Tutorial.Services
         /// <summary>
         /// Speed given to every MoveComponent created by these swaps.
         /// </summary>
-        public const float ElementSawpSpeed = 10.0f;
+        public const float ElementSwapSpeed = 10.0f;
 
         /// <summary>
         /// Center and Left both swap the two leftmost colliders, and Right swaps the middle and
@@ -61,12 +61,12 @@ namespace Assets.Scripts.Tutorial.Services
             // where the other one started.
             firstMove.From = first.transform.position;
             firstMove.To = second.transform.position;
-            firstMove.Speed = ElementSawpSpeed;
+            firstMove.Speed = ElementSwapSpeed;
 
             var secondMove = second.gameObject.AddComponent<MoveComponent>();
             secondMove.From = second.transform.position;
             secondMove.To = first.transform.position;
-            secondMove.Speed = ElementSawpSpeed;
+            secondMove.Speed = ElementSwapSpeed;
         }
 
         private static void SwapLeft()
@@ -79,12 +79,12 @@ namespace Assets.Scripts.Tutorial.Services
             var firstMove = first.gameObject.AddComponent<MoveComponent>();
             firstMove.From = first.transform.position;
             firstMove.To = second.transform.position;
-            firstMove.Speed = ElementSawpSpeed;
+            firstMove.Speed = ElementSwapSpeed;
 
             var secondMove = second.gameObject.AddComponent<MoveComponent>();
             secondMove.From = second.transform.position;
             secondMove.To = first.transform.position;
-            secondMove.Speed = ElementSawpSpeed;
+            secondMove.Speed = ElementSwapSpeed;
         }
 
         private static void SwapRight()
@@ -99,12 +99,12 @@ namespace Assets.Scripts.Tutorial.Services
             var firstMove = first.gameObject.AddComponent<MoveComponent>();
             firstMove.From = first.transform.position;
             firstMove.To = second.transform.position;
-            firstMove.Speed = ElementSawpSpeed;
+            firstMove.Speed = ElementSwapSpeed;
 
             var secondMove = second.gameObject.AddComponent<MoveComponent>();
             secondMove.From = second.transform.position;
             secondMove.To = first.transform.position;
-            secondMove.Speed = ElementSawpSpeed;
+            secondMove.Speed = ElementSwapSpeed;
         }
     }
 }

@@ -3,7 +3,7 @@ using Assets.Scripts.Reload.Constants;
 
 namespace Assets.Scripts.Reload.Services
 {
-    public class ReloadButtonInitializerSevice : AbstractInitializerService
+    public class ReloadButtonInitializerService : AbstractInitializerService
     {
         /// <summary>
         /// Shows the difficulty buttons.

@@ -3,7 +3,7 @@ namespace Assets.Scripts.Common.Extensions
     using Components;
     using UnityEngine;
 
-    public static class GameObjectExtenstion
+    public static class GameObjectExtension
     {
         /// <summary>
         /// Destroys the first component of type T on the object, if there is one. The removal takes
