@@ -11,10 +11,10 @@ namespace Assets.Scripts.Reload.Constants
         {
             get
             {
-                var arguments = ScreenService.GetCenter();
+                var center = ScreenService.GetCenter();
                 var result = new InitializationConfiguration 
                 { 
-                    Position = new Vector3(arguments.x, arguments.y - 4.50F),
+                    Position = new Vector3(center.x, center.y - 4.50F),
                     Delay = 0.2F, 
                     Prefab = "prefabs/reload/buttons/difficulty_01"
                 };
@@ -27,10 +27,10 @@ namespace Assets.Scripts.Reload.Constants
         {
             get
             {
-                var arguments = ScreenService.GetCenter();
+                var center = ScreenService.GetCenter();
                 var result = new InitializationConfiguration 
                 { 
-                    Position = new Vector3(arguments.x, arguments.y - 2.00F),
+                    Position = new Vector3(center.x, center.y - 2.00F),
                     Delay = 0.3F, 
                     Prefab = "prefabs/reload/buttons/difficulty_02"
                 };
@@ -43,10 +43,10 @@ namespace Assets.Scripts.Reload.Constants
         {
             get
             {
-                var arguments = ScreenService.GetCenter();
+                var center = ScreenService.GetCenter();
                 var result = new InitializationConfiguration 
                 { 
-                    Position = new Vector3(arguments.x, arguments.y + 0.50F),
+                    Position = new Vector3(center.x, center.y + 0.50F),
                     Delay = 0.4F, 
                     Prefab = "prefabs/reload/buttons/difficulty_03"
                 };
