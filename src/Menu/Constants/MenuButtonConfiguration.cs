@@ -17,7 +17,7 @@ namespace Assets.Scripts.Menu.Constants
                 InitializationConfiguration result = new InitializationConfiguration
                 {
                     Position = new Vector3(leftBottom.x + 1f, leftBottom.y + 1f),
-                    Prefab = "prefabs/menu/sound_enabled"
+                    Prefab = MenuButtonPrefabs.SoundEnabled
                 };
 
                 return result;
@@ -33,7 +33,7 @@ namespace Assets.Scripts.Menu.Constants
                 InitializationConfiguration result = new InitializationConfiguration
                 {
                     Position = new Vector3(leftBottom.x + 1f, leftBottom.y + 1f),
-                    Prefab = "prefabs/menu/sound_disabled"
+                    Prefab = MenuButtonPrefabs.SoundDisabled
                 };
 
                 return result;
@@ -53,7 +53,7 @@ namespace Assets.Scripts.Menu.Constants
                 InitializationConfiguration result = new InitializationConfiguration
                 {
                     Position = new Vector3(leftBottom.x + 1f, leftBottom.y + 2.75f),
-                    Prefab = "prefabs/menu/music_enabled"
+                    Prefab = MenuButtonPrefabs.MusicEnabled
                 };
 
                 return result;
@@ -69,7 +69,7 @@ namespace Assets.Scripts.Menu.Constants
                 InitializationConfiguration result = new InitializationConfiguration
                 {
                     Position = new Vector3(leftBottom.x + 1f, leftBottom.y + 2.75f),
-                    Prefab = "prefabs/menu/music_disabled"
+                    Prefab = MenuButtonPrefabs.MusicDisabled
                 };
 
                 return result;
@@ -90,7 +90,7 @@ namespace Assets.Scripts.Menu.Constants
                 {
                     Position = new Vector3(center.x, center.y + 1.25f),
                     Delay = 0.2f,
-                    Prefab = "prefabs/menu/play"
+                    Prefab = MenuButtonPrefabs.Play
                 };
 
                 return result;
@@ -107,7 +107,7 @@ namespace Assets.Scripts.Menu.Constants
                 {
                     Position = new Vector3(center.x - 1.5f, center.y - 1.5f),
                     Delay = 0.3f,
-                    Prefab = "prefabs/menu/achievements"
+                    Prefab = MenuButtonPrefabs.Achievements
                 };
 
                 return result;
@@ -124,7 +124,7 @@ namespace Assets.Scripts.Menu.Constants
                 {
                     Position = new Vector3(center.x + 1.5f, center.y - 1.5f),
                     Delay = 0.4f,
-                    Prefab = "prefabs/menu/leaderboards"
+                    Prefab = MenuButtonPrefabs.Leaderboards
                 };
 
                 return result;

@@ -12,7 +12,7 @@ namespace Assets.Scripts.Rating.Constants
             get
             {
                 var result = GetLeft();
-                result.Prefab = "prefabs/rating/buttons/button_cancel_enjoyment";
+                result.Prefab = RatingPrefabs.ButtonEnjoymentCancel;
 
                 return result;
             }
@@ -23,7 +23,7 @@ namespace Assets.Scripts.Rating.Constants
             get
             {
                 var result = GetRight();
-                result.Prefab = "prefabs/rating/buttons/button_accept_enjoyment";
+                result.Prefab = RatingPrefabs.ButtonEnjoymentAccept;
 
                 return result;
             }
@@ -34,7 +34,7 @@ namespace Assets.Scripts.Rating.Constants
             get
             {
                 var result = GetLeft();
-                result.Prefab = "prefabs/rating/buttons/button_cancel_rating";
+                result.Prefab = RatingPrefabs.ButtonRatingCancel;
 
                 return result;
             }
@@ -45,7 +45,7 @@ namespace Assets.Scripts.Rating.Constants
             get
             {
                 var result = GetRight();
-                result.Prefab = "prefabs/rating/buttons/button_accept_rating";
+                result.Prefab = RatingPrefabs.ButtonRatingAccept;
 
                 return result;
             }
@@ -56,7 +56,7 @@ namespace Assets.Scripts.Rating.Constants
             get
             {
                 var result = GetLeft();
-                result.Prefab = "prefabs/rating/buttons/button_cancel_feedback";
+                result.Prefab = RatingPrefabs.ButtonFeedbackCancel;
 
                 return result;
             }
@@ -67,7 +67,7 @@ namespace Assets.Scripts.Rating.Constants
             get
             {
                 var result = GetRight();
-                result.Prefab = "prefabs/rating/buttons/button_accept_feedback";
+                result.Prefab = RatingPrefabs.ButtonFeedbackAccept;
 
                 return result;
             }
@@ -78,7 +78,7 @@ namespace Assets.Scripts.Rating.Constants
             get
             {
                 var result = GetCenter();
-                result.Prefab = "prefabs/rating/decorations/decoration_enjoyment";
+                result.Prefab = RatingPrefabs.DecorationEnjoyment;
 
                 return result;
             }
@@ -89,7 +89,7 @@ namespace Assets.Scripts.Rating.Constants
             get
             {
                 var result = GetCenter();
-                result.Prefab = "prefabs/rating/decorations/decoration_feedback";
+                result.Prefab = RatingPrefabs.DecorationFeedback;
 
                 return result;
             }
@@ -100,7 +100,7 @@ namespace Assets.Scripts.Rating.Constants
             get
             {
                 var result = GetCenter();
-                result.Prefab = "prefabs/rating/decorations/decoration_rating";
+                result.Prefab = RatingPrefabs.DecorationRating;
 
                 return result;
             }

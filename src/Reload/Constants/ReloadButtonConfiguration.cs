@@ -16,7 +16,7 @@ namespace Assets.Scripts.Reload.Constants
                 { 
                     Position = new Vector3(center.x, center.y - 4.50F),
                     Delay = 0.2F, 
-                    Prefab = "prefabs/reload/buttons/difficulty_01"
+                    Prefab = ReloadButtonPrefabs.Difficulty01
                 };
                 
                 return result;
@@ -32,7 +32,7 @@ namespace Assets.Scripts.Reload.Constants
                 { 
                     Position = new Vector3(center.x, center.y - 2.00F),
                     Delay = 0.3F, 
-                    Prefab = "prefabs/reload/buttons/difficulty_02"
+                    Prefab = ReloadButtonPrefabs.Difficulty02
                 };
                 
                 return result;
@@ -48,7 +48,7 @@ namespace Assets.Scripts.Reload.Constants
                 { 
                     Position = new Vector3(center.x, center.y + 0.50F),
                     Delay = 0.4F, 
-                    Prefab = "prefabs/reload/buttons/difficulty_03"
+                    Prefab = ReloadButtonPrefabs.Difficulty03
                 };
                 
                 return result;

@@ -16,7 +16,7 @@ namespace Assets.Scripts.Tutorial.Constants
                 {
                     Position = new Vector3(center.x - 1.25f, center.y),
                     Delay = 0.2f,
-                    Prefab = "prefabs/tutorial/elements/circle_full_pink",
+                    Prefab = TutorialPrefabs.ColliderPink,
                     Name = "PinkOfTwo"
                 };
 
@@ -34,7 +34,7 @@ namespace Assets.Scripts.Tutorial.Constants
                 {
                     Position = new Vector3(center.x + 1.25f, center.y),
                     Delay = 0.4f,
-                    Prefab = "prefabs/tutorial/elements/circle_full_blue",
+                    Prefab = TutorialPrefabs.ColliderBlue,
                     Name = "BlueOfTwo"
                 };
 
@@ -52,7 +52,7 @@ namespace Assets.Scripts.Tutorial.Constants
                 {
                     Position = new Vector3(center.x, center.y - 2.5f),
                     Delay = 0.4f,
-                    Prefab = "prefabs/tutorial/elements/swapper_center"
+                    Prefab = TutorialPrefabs.SwapperCenter
                 };
 
                 return configuration;
@@ -69,7 +69,7 @@ namespace Assets.Scripts.Tutorial.Constants
                 {
                     Position = new Vector3(center.x - 2.5f, center.y),
                     Delay = 0.2f,
-                    Prefab = "prefabs/tutorial/elements/circle_full_pink",
+                    Prefab = TutorialPrefabs.ColliderPink,
                     Name = "PinkOfThree"
                 };
 
@@ -87,7 +87,7 @@ namespace Assets.Scripts.Tutorial.Constants
                 {
                     Position = new Vector3(center.x, center.y),
                     Delay = 0.4f,
-                    Prefab = "prefabs/tutorial/elements/circle_full_blue",
+                    Prefab = TutorialPrefabs.ColliderBlue,
                     Name = "BlueOfThree"
                 };
 
@@ -105,7 +105,7 @@ namespace Assets.Scripts.Tutorial.Constants
                 {
                     Position = new Vector3(center.x + 2.5f, center.y),
                     Delay = 0.2f,
-                    Prefab = "prefabs/tutorial/elements/circle_full_yellow",
+                    Prefab = TutorialPrefabs.ColliderYellow,
                     Name = "YellowOfThree"
                 };
 
@@ -123,7 +123,7 @@ namespace Assets.Scripts.Tutorial.Constants
                 {
                     Position = new Vector3(center.x - 1.25f, center.y - 2.5f),
                     Delay = 0.4f,
-                    Prefab = "prefabs/tutorial/elements/swapper_left"
+                    Prefab = TutorialPrefabs.SwapperLeft
                 };
 
                 return configuration;
@@ -140,7 +140,7 @@ namespace Assets.Scripts.Tutorial.Constants
                 {
                     Position = new Vector3(center.x + 1.25f, center.y - 2.5f),
                     Delay = 0.4f,
-                    Prefab = "prefabs/tutorial/elements/swapper_right"
+                    Prefab = TutorialPrefabs.SwapperRight
                 };
 
                 return configuration;
@@ -156,7 +156,7 @@ namespace Assets.Scripts.Tutorial.Constants
                 InitializationConfiguration configuration = new InitializationConfiguration
                 {
                     Position = new Vector3(center.x, center.y - 4.5f),
-                    Prefab = "prefabs/tutorial/elements/play"
+                    Prefab = TutorialPrefabs.Play
                 };
 
                 return configuration;
