@@ -1,3 +1,4 @@
+using Assets.Scripts.Common.Constants;
 using Assets.Scripts.Level.Constants;
 using Assets.Scripts.Level.Models;
 using Assets.Scripts.Level.Services;
@@ -27,7 +28,7 @@ namespace Assets.Scripts.Level.Components
         {
             if (Input.GetKeyDown(KeyCode.Escape))
             {
-                SceneManager.LoadScene("MenuScene");
+                SceneManager.LoadScene(Scenes.MenuScene);
             }
         }
     }

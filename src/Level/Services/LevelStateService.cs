@@ -1,4 +1,5 @@
 using Assets.Scripts.Common.Components;
+using Assets.Scripts.Common.Constants;
 using Assets.Scripts.Common.Infrastructure;
 using Assets.Scripts.Common.Services;
 using Assets.Scripts.Level.Components;
@@ -89,7 +90,7 @@ namespace Assets.Scripts.Level.Services
 
         private LevelState ProcessDone(LevelState state)
         {
-            SceneManager.LoadScene("ResultScene");
+            SceneManager.LoadScene(Scenes.ResultScene);
 
             return LevelState.Done;
         }

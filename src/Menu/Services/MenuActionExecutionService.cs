@@ -1,3 +1,4 @@
+using Assets.Scripts.Common.Constants;
 using Assets.Scripts.Common.Services;
 using Assets.Scripts.Menu.Enumerations;
 using UnityEngine.SceneManagement;
@@ -89,7 +90,7 @@ namespace Assets.Scripts.Menu.Services
 
             if (previousMenuAction == MenuAction.Play)
             {
-                SceneManager.LoadScene("ReloadScene");
+                SceneManager.LoadScene(Scenes.ReloadScene);
             }
 
             return result;

@@ -1,4 +1,5 @@
 using Assets.Scripts.Common.Components;
+using Assets.Scripts.Common.Constants;
 using Assets.Scripts.Common.Services;
 using Assets.Scripts.Rating.Enumerations;
 
@@ -124,7 +125,7 @@ namespace Assets.Scripts.Rating.Services
                 RatingActionService.ResetAction();
                 RatingActionService.ResetAction();
 
-                SceneManager.LoadScene("ReloadScene");
+                SceneManager.LoadScene(Scenes.ReloadScene);
             }
 
             if (RatingActionService.GetAction() == RatingAction.RatingAccept)
@@ -132,7 +133,7 @@ namespace Assets.Scripts.Rating.Services
                 RatingActionService.ResetAction();
                 RatingLinkService.OpenMarket();
 
-                SceneManager.LoadScene("ReloadScene");
+                SceneManager.LoadScene(Scenes.ReloadScene);
             }
 
             return state;
@@ -171,7 +172,7 @@ namespace Assets.Scripts.Rating.Services
             {
                 RatingActionService.ResetAction();
 
-                SceneManager.LoadScene("ReloadScene");
+                SceneManager.LoadScene(Scenes.ReloadScene);
             }
 
             if (RatingActionService.GetAction() == RatingAction.FeedbackAccept)
@@ -179,7 +180,7 @@ namespace Assets.Scripts.Rating.Services
                 RatingActionService.ResetAction();
                 RatingLinkService.OpenFeedback();
 
-                SceneManager.LoadScene("ReloadScene");
+                SceneManager.LoadScene(Scenes.ReloadScene);
             }
 
             return state;

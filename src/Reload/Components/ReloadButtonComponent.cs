@@ -1,4 +1,5 @@
 using Assets.Scripts.Common.Components;
+using Assets.Scripts.Common.Constants;
 using Assets.Scripts.Level.Services;
 using Assets.Scripts.Reload.Enumerations;
 
@@ -47,7 +48,7 @@ namespace Assets.Scripts.Reload.Components
                         break;
                 }
 
-                SceneManager.LoadScene("LevelScene");
+                SceneManager.LoadScene(Scenes.LevelScene);
             }
         }
     }

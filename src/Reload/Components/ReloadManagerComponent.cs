@@ -1,3 +1,4 @@
+using Assets.Scripts.Common.Constants;
 using Assets.Scripts.Common.Services;
 using Assets.Scripts.Reload.Services;
 
@@ -29,7 +30,7 @@ namespace Assets.Scripts.Reload.Components
         {
             if (Input.GetKeyDown(KeyCode.Escape))
             {
-                SceneManager.LoadScene("MenuScene");
+                SceneManager.LoadScene(Scenes.MenuScene);
             }
         }
     }

@@ -1,3 +1,4 @@
+using Assets.Scripts.Common.Constants;
 using Assets.Scripts.Result.Services;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -27,7 +28,7 @@ namespace Assets.Scripts.Result.Components
         {
             if (Input.GetKeyDown(KeyCode.Escape))
             {
-                SceneManager.LoadScene("MenuScene");
+                SceneManager.LoadScene(Scenes.MenuScene);
             }
         }
     }

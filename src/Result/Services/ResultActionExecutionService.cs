@@ -1,3 +1,4 @@
+using Assets.Scripts.Common.Constants;
 using Assets.Scripts.Rating.Services;
 using Assets.Scripts.Result.Enumerations;
 using UnityEngine.SceneManagement;
@@ -32,7 +33,7 @@ namespace Assets.Scripts.Result.Services
             switch (action)
             {
                 case ResultAction.Play:
-                    string sceneName = RatingFlowService.DoShowRating() ? "RatingScene" : "ReloadScene";
+                    string sceneName = RatingFlowService.DoShowRating() ? Scenes.RatingScene : Scenes.ReloadScene;
                     SceneManager.LoadScene(sceneName);
                     break;
             }

@@ -1,4 +1,5 @@
 using Assets.Scripts.Common.Components;
+using Assets.Scripts.Common.Constants;
 using UnityEngine.SceneManagement;
 
 namespace Assets.Scripts.Tutorial.Components
@@ -19,7 +20,7 @@ namespace Assets.Scripts.Tutorial.Components
 
         protected override void HandleOnTouchEnd()
         {
-            SceneManager.LoadScene("LevelScene");
+            SceneManager.LoadScene(Scenes.LevelScene);
         }
     }
 }
