@@ -1,5 +1,6 @@
 namespace Assets.Scripts.Common.Components
 {
+    using Constants;
     using Services;
     using UnityEngine;
 
@@ -118,7 +119,7 @@ namespace Assets.Scripts.Common.Components
             }
 
             // The event is still logged when Name is the placeholder, under the label "Undefined".
-            GoogleAnalyticsService.Instance().LogEvent("Navigation", "Button Click", this.Name);
+            GoogleAnalyticsService.Instance().LogEvent(EventCategories.Navigation, EventActions.ButtonClick, this.Name);
         }
     }
 }

@@ -1,5 +1,6 @@
 using Assets.Scripts.Common.Enumerations;
 using Assets.Scripts.Common.Services;
+using Assets.Scripts.Level.Constants;
 using Assets.Scripts.Level.Enumerations;
 using System;
 using System.Collections.Generic;
@@ -29,7 +30,7 @@ namespace Assets.Scripts.Level.Services
 
             LastSpawns.Clear();
 
-            AwaitService.Clear("Spawn");
+            AwaitService.Clear(LevelAwaitKeys.Spawn);
         }
 
         public static void Update()
@@ -41,21 +42,21 @@ namespace Assets.Scripts.Level.Services
 
             Int32 difficulty = LevelStatsService.GetDifficulty();
 
-            if ((spawnCount == 0) && (!AwaitService.IsStarted("Spawn")))
+            if ((spawnCount == 0) && (!AwaitService.IsStarted(LevelAwaitKeys.Spawn)))
             {
-                AwaitService.Start("Spawn", LevelStrategyService.GetNextSpawn(difficulty, spawnCount));
+                AwaitService.Start(LevelAwaitKeys.Spawn, LevelStrategyService.GetNextSpawn(difficulty, spawnCount));
 
                 return;
             }
 
-            if (!AwaitService.IsReady("Spawn"))
+            if (!AwaitService.IsReady(LevelAwaitKeys.Spawn))
             {
                 return;
             }
 
             Spawn();
 
-            AwaitService.Start("Spawn", LevelStrategyService.GetNextSpawn(difficulty, spawnCount));
+            AwaitService.Start(LevelAwaitKeys.Spawn, LevelStrategyService.GetNextSpawn(difficulty, spawnCount));
         }
 
         public static void StopSpawn()

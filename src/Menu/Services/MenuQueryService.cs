@@ -3,6 +3,8 @@ using System.Linq;
 
 using UnityEngine;
 
+using Assets.Scripts.Common.Constants;
+
 namespace Assets.Scripts.Menu.Services
 {
     public static class MenuQueryService
@@ -11,7 +13,7 @@ namespace Assets.Scripts.Menu.Services
         {
             var result = new List<GameObject>();
 
-            result.AddRange(GameObject.FindGameObjectsWithTag("InterfaceElement"));
+            result.AddRange(GameObject.FindGameObjectsWithTag(Tags.InterfaceElement));
 
             return result.ToArray();
         }

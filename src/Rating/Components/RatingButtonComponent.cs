@@ -1,4 +1,5 @@
 using Assets.Scripts.Common.Components;
+using Assets.Scripts.Common.Constants;
 using Assets.Scripts.Common.Services;
 using Assets.Scripts.Rating.Constants;
 using Assets.Scripts.Rating.Enumerations;
@@ -41,7 +42,7 @@ namespace Assets.Scripts.Rating.Components
         {
             base.HandleOnEventPost();
 
-            GoogleAnalyticsService.Instance().LogEvent("Statistic", "Rating Dialog", this.Name);
+            GoogleAnalyticsService.Instance().LogEvent(EventCategories.Statistic, EventActions.RatingDialog, this.Name);
         }
     }
 }

@@ -1,6 +1,7 @@
 using Assets.Scripts.Common.Components;
 using Assets.Scripts.Common.Constants;
 using Assets.Scripts.Common.Services;
+using Assets.Scripts.Rating.Constants;
 using Assets.Scripts.Rating.Enumerations;
 
 using UnityEngine.SceneManagement;
@@ -36,7 +37,7 @@ namespace Assets.Scripts.Rating.Services
         private RatingState ProcessInitialize(RatingState state)
         {
             RatingButtonService.ShowEnjoymentButtons();
-            RatingTextService.Set("Rating.EnjoymentText");
+            RatingTextService.Set(RatingTexts.EnjoymentText);
 
             return RatingState.EnjoymentMovingIn;
         }
@@ -74,7 +75,7 @@ namespace Assets.Scripts.Rating.Services
             {
                 RatingActionService.ResetAction();
                 RatingButtonService.ShowFeedbackButtons();
-                RatingTextService.Set("Rating.FeedbackText");
+                RatingTextService.Set(RatingTexts.FeedbackText);
 
                 return RatingState.FeedbackMovingIn;
             }
@@ -83,7 +84,7 @@ namespace Assets.Scripts.Rating.Services
             {
                 RatingActionService.ResetAction();
                 RatingButtonService.ShowRatingButtons();
-                RatingTextService.Set("Rating.RatingText");
+                RatingTextService.Set(RatingTexts.RatingText);
 
                 return RatingState.RatingMovingIn;
             }

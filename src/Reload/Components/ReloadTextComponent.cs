@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Assets.Scripts.Common.Services;
+using Assets.Scripts.Reload.Constants;
 
 namespace Assets.Scripts.Reload.Components
 {
@@ -25,8 +26,7 @@ namespace Assets.Scripts.Reload.Components
         /// </summary>
         public void Update()
         {
-            var text = "Reload.SelectDifficulty";
-            var result = LocalizationService.GetLocalizedText(text);
+            var result = LocalizationService.GetLocalizedText(ReloadTexts.SelectDifficulty);
             if (this.previousValue == result)
             {
                 return;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Assets.Scripts.Common.Enumerations;
 using Assets.Scripts.Level.Components;
+using Assets.Scripts.Level.Constants;
 using UnityEngine;
 
 namespace Assets.Scripts.Tutorial.Services
@@ -19,13 +20,13 @@ namespace Assets.Scripts.Tutorial.Services
 
         public static IEnumerable<GameObject> GetAll()
         {
-            var collection = GameObject.FindGameObjectsWithTag("LevelElement");
+            var collection = GameObject.FindGameObjectsWithTag(LevelTags.LevelElement);
             return collection;
         }
 
         public static IEnumerable<T> GetAll<T>() where T : class
         {
-            var collection = GameObject.FindGameObjectsWithTag("LevelElement");
+            var collection = GameObject.FindGameObjectsWithTag(LevelTags.LevelElement);
 
             var result = collection
                 .Select(o => o.GetComponent<T>())
