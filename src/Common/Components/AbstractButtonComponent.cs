@@ -52,9 +52,7 @@ namespace Assets.Scripts.Common.Components
 
             this.touchStart = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 
-            // position
-            var sceneObjectPosition = this.transform.position;
-            var position = (Vector2)sceneObjectPosition;
+            var position = (Vector2)this.transform.position;
 
             // Distance is measured in 2D world space because the z of the world point is dropped
             // by the Vector2 assignment.
@@ -83,9 +81,7 @@ namespace Assets.Scripts.Common.Components
 
             this.touchEnd = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 
-            // position
-            var sceneObjectPosition = this.transform.position;
-            var position = (Vector2)sceneObjectPosition;
+            var position = (Vector2)this.transform.position;
 
             var distance = (this.touchEnd - position).magnitude;
             // Releasing outside the radius cancels the press without running handlers or

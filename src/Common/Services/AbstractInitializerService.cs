@@ -26,7 +26,7 @@ namespace Assets.Scripts.Common.Services
                 return null;
             }
 
-            var instantiated = (GameObject)Object.Instantiate(prefab, configuration.Position, Quaternion.Euler(0.0f, 0.0f, 0.0f));
+            var instantiated = Object.Instantiate(prefab, configuration.Position, Quaternion.Euler(0.0f, 0.0f, 0.0f));
             if (instantiated == null)
             {
                 return null;

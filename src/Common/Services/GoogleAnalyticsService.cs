@@ -48,7 +48,7 @@ namespace Assets.Scripts.Common.Services
                 googleAnalytics = googleAnalyticsPrefab.GetComponent<GoogleAnalyticsV3>();
                 SetConfiguration(googleAnalytics);
 
-                googleAnalyticsObject = (GameObject)UnityEngine.Object.Instantiate(googleAnalyticsPrefab, Vector3.zero, Quaternion.identity);
+                googleAnalyticsObject = UnityEngine.Object.Instantiate(googleAnalyticsPrefab, Vector3.zero, Quaternion.identity);
 
                 if (googleAnalyticsObject == null)
                 {

@@ -124,7 +124,6 @@ namespace Assets.Scripts.Rating.Services
             if (RatingActionService.GetAction() == RatingAction.RatingCancel)
             {
                 RatingActionService.ResetAction();
-                RatingActionService.ResetAction();
 
                 SceneManager.LoadScene(Scenes.ReloadScene);
             }

@@ -49,8 +49,6 @@ namespace Assets.Scripts.Tutorial.Components
             }
 
             this.isProcessed = true;
-
-            TutorialElementComponent otherElement = other.GetComponent<TutorialElementComponent>();
         }
     }
 }
